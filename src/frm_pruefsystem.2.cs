@@ -4,15 +4,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using DLL_Pruefsystem_allg;
 using System.Threading;
 using System.IO;
 using System.Runtime.InteropServices;
-using PcapDotNet.Core;
-using PcapDotNet.Packets.IpV4;
-using PcapDotNet.Packets.Icmp;
-using PcapDotNet.Packets;
-using PcapDotNet.Packets.Ethernet;
 
 
 namespace GUI
@@ -177,21 +171,21 @@ namespace GUI
             {
                 // The files are read only to prove that they exist and are readable. Their
                 // contents are thrown away.
-                string[] zaehler1 = System.IO.File.ReadAllLines(config_dir + "pruef_config_dsv.torrara");
-                string[] zaehler2 = System.IO.File.ReadAllLines(config_dir + "pruef_config_iov.torrara");
-                string[] zaehler3 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv.torrara");
-                string[] zaehler4 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmvk.torrara");
-                string[] zaehler5 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv_t.torrara");
-                string[] zaehler6 = System.IO.File.ReadAllLines(config_dir + "pruef_config_drv.torrara");
-                string[] zaehler7 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmvk_t.torrara");
-                string[] zaehler8 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv_31.torrara");
-                string[] inverter1 = System.IO.File.ReadAllLines(config_dir + "pruef_config_inv.torrara");
-                string[] inverter2 = System.IO.File.ReadAllLines(config_dir + "pruef_config_niv.torrara");
-                string[] inverter3 = System.IO.File.ReadAllLines(config_dir + "pruef_config_siv.torrara");
-                string[] inverter4 = System.IO.File.ReadAllLines(config_dir + "pruef_config_biv.torrara");
-                string[] inverter5 = System.IO.File.ReadAllLines(config_dir + "pruef_config_biv_oH.torrara");
-                string[] safe_one1 = System.IO.File.ReadAllLines(config_dir + "pruef_config_safe_one_ds_all.torrara");
-                string[] safe_one2 = System.IO.File.ReadAllLines(config_dir + "pruef_config_safe_one_ds_io.torrara");
+                string[] zaehler1 = System.IO.File.ReadAllLines(config_dir + "pruef_config_dsv.shsw");
+                string[] zaehler2 = System.IO.File.ReadAllLines(config_dir + "pruef_config_iov.shsw");
+                string[] zaehler3 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv.shsw");
+                string[] zaehler4 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmvk.shsw");
+                string[] zaehler5 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv_t.shsw");
+                string[] zaehler6 = System.IO.File.ReadAllLines(config_dir + "pruef_config_drv.shsw");
+                string[] zaehler7 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmvk_t.shsw");
+                string[] zaehler8 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv_31.shsw");
+                string[] inverter1 = System.IO.File.ReadAllLines(config_dir + "pruef_config_inv.shsw");
+                string[] inverter2 = System.IO.File.ReadAllLines(config_dir + "pruef_config_niv.shsw");
+                string[] inverter3 = System.IO.File.ReadAllLines(config_dir + "pruef_config_siv.shsw");
+                string[] inverter4 = System.IO.File.ReadAllLines(config_dir + "pruef_config_biv.shsw");
+                string[] inverter5 = System.IO.File.ReadAllLines(config_dir + "pruef_config_biv_oH.shsw");
+                string[] safe_one1 = System.IO.File.ReadAllLines(config_dir + "pruef_config_safe_one_ds_all.shsw");
+                string[] safe_one2 = System.IO.File.ReadAllLines(config_dir + "pruef_config_safe_one_ds_io.shsw");
                 return true;
             }
             catch
@@ -204,24 +198,24 @@ namespace GUI
         {
             try
             {
-                string[] zaehler1 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv.torrara");
-                string[] zaehler2 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk.torrara");
-                string[] zaehler3 = System.IO.File.ReadAllLines(config_dir + "app_pfad_dsv.torrara");
-                string[] zaehler4 = System.IO.File.ReadAllLines(config_dir + "app_pfad_iov.torrara");
-                string[] zaehler5 = System.IO.File.ReadAllLines(config_dir + "app_pfad_auslief.torrara");
-                string[] zaehler6 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_t.torrara");
-                string[] zaehler7 = System.IO.File.ReadAllLines(config_dir + "app_pfad_drv.torrara");
-                string[] zaehler8 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk_t.torrara");
-                string[] zaehler9 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_31.torrara");
-                string[] inverter1 = System.IO.File.ReadAllLines(config_dir + "app_pfad_inv.torrara");
-                string[] inverter2 = System.IO.File.ReadAllLines(config_dir + "app_pfad_niv.torrara");
-                string[] inverter3 = System.IO.File.ReadAllLines(config_dir + "app_pfad_siv.torrara");
-                string[] inverter4 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_v4.torrara");
-                string[] inverter5 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk_v4.torrara");
-                string[] inverter6 = System.IO.File.ReadAllLines(config_dir + "app_pfad_biv.torrara");
-                string[] inverter7 = System.IO.File.ReadAllLines(config_dir + "app_pfad_biv_oh.torrara");
-                string[] safe_one1 = System.IO.File.ReadAllLines(config_dir + "app_pfad_safe_one_ds.torrara");
-                string[] safe_one2 = System.IO.File.ReadAllLines(config_dir + "app_pfad_safe_one_ds_2.torrara");
+                string[] zaehler1 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv.shsw");
+                string[] zaehler2 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk.shsw");
+                string[] zaehler3 = System.IO.File.ReadAllLines(config_dir + "app_pfad_dsv.shsw");
+                string[] zaehler4 = System.IO.File.ReadAllLines(config_dir + "app_pfad_iov.shsw");
+                string[] zaehler5 = System.IO.File.ReadAllLines(config_dir + "app_pfad_auslief.shsw");
+                string[] zaehler6 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_t.shsw");
+                string[] zaehler7 = System.IO.File.ReadAllLines(config_dir + "app_pfad_drv.shsw");
+                string[] zaehler8 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk_t.shsw");
+                string[] zaehler9 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_31.shsw");
+                string[] inverter1 = System.IO.File.ReadAllLines(config_dir + "app_pfad_inv.shsw");
+                string[] inverter2 = System.IO.File.ReadAllLines(config_dir + "app_pfad_niv.shsw");
+                string[] inverter3 = System.IO.File.ReadAllLines(config_dir + "app_pfad_siv.shsw");
+                string[] inverter4 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_v4.shsw");
+                string[] inverter5 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk_v4.shsw");
+                string[] inverter6 = System.IO.File.ReadAllLines(config_dir + "app_pfad_biv.shsw");
+                string[] inverter7 = System.IO.File.ReadAllLines(config_dir + "app_pfad_biv_oh.shsw");
+                string[] safe_one1 = System.IO.File.ReadAllLines(config_dir + "app_pfad_safe_one_ds.shsw");
+                string[] safe_one2 = System.IO.File.ReadAllLines(config_dir + "app_pfad_safe_one_ds_2.shsw");
                 return true;
             }
             catch
@@ -251,7 +245,7 @@ namespace GUI
         {
             try
             {
-                string[] lines = System.IO.File.ReadAllLines(config_dir + "pruef_config_parameter.torrara");
+                string[] lines = System.IO.File.ReadAllLines(config_dir + "pruef_config_parameter.shsw");
                 // Valid only with exactly 11 lines.
                 if (lines.Count<string>() == 11)
                     return true;

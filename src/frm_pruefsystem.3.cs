@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Pruefsystem_allg;
 using System.Runtime.InteropServices.ComTypes;
-using PcapDotNet.Packets.Arp;
 using System.Security.Principal;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
@@ -35,11 +34,11 @@ namespace GUI
             Pruefsystem_allg.pruefungen pruefe = new pruefungen(this, ablauf, lst_pruefung, lst_gruppe);
             // This check runs before the offset of 100 is removed, so only the plain type numbers
             // in this list get the fixed value 254. When insgesamt is 1 or less, or for any other
-            // type, the configuration is loaded for the port from get_obdania_comport().
+            // type, the configuration is loaded for the port from get_vario_comport().
             if ((modul_typ == 3 || modul_typ == 4 || modul_typ == 9 || modul_typ == 13 || modul_typ == 14 || modul_typ == 15 || modul_typ == 17 || modul_typ == 18 || modul_typ == 19) && insgesamt > 1)
                 pruefe.lade_pruef_configs(modul_typ, 254, false);
             else
-                pruefe.lade_pruef_configs(modul_typ, get_obdania_comport(), false);
+                pruefe.lade_pruef_configs(modul_typ, get_vario_comport(), false);
 
             // Parameters are loaded after the configuration for this module type and port, because
             // they depend on it.

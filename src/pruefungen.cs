@@ -9,10 +9,11 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
+using GUI;
 
 // Dll Prüfsystem allgemein
 // Funktionen im Kontext von mehreren Ablaufsequenzen
-namespace GUI
+namespace Pruefsystem_allg
 {
     // test.h
     class pruefungen
