@@ -222,14 +222,18 @@ namespace GUI
             this.Close();
         }
 
-        // Sekunden der laufenden Prüfung. Der Timer tickt nur, wenn die Oberfläche Nachrichten
-        // verarbeitet, daher wird die Zeit seit dem letzten Tick vor dem Start gemessen.
+        // Beginn eines Moduls: pruefung_neu zählt insgesamt hoch und zeigt es, bevor es prüft
+        private void lbl_ges_TextChanged(object sender, EventArgs e)
+        {
+            pruefzeitpunkt = DateTime.Now;
+        }
+
+        // Sekunden seit Beginn des laufenden Moduls. Der Timer tickt nur, wenn die Oberfläche
+        // Nachrichten verarbeitet, daher wird gemessen statt gezählt.
         private void trm_device_Tick(object sender, EventArgs e)
         {
             if (pruefung_laeuft)
                 pruef_sec = (int)(DateTime.Now - pruefzeitpunkt).TotalSeconds;
-            else
-                pruefzeitpunkt = DateTime.Now;
         }
 
         #endregion

@@ -371,6 +371,7 @@ namespace GUI
             this.lbl_ges.Name = "lbl_ges";
             this.lbl_ges.Size = new System.Drawing.Size(120, 22);
             this.lbl_ges.TabIndex = 1;
+            this.lbl_ges.TextChanged += new System.EventHandler(this.lbl_ges_TextChanged);
             // 
             // label3
             // 
