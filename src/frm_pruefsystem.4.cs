@@ -12,6 +12,18 @@ namespace GUI
     {
         #region Allgemein
 
+        // Mono löst Load aus, bevor es das Fenster zeigt, und übergeht darum das Show() in Load:
+        // das Hauptfenster bliebe bis zum Ende des Starts unsichtbar. Unter Mono daher hier zeigen.
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                base.SetVisibleCore(false);
+                base.SetVisibleCore(true);
+            }
+            base.OnLoad(e);
+        }
+
         // "Debug" in einem Debug-Build, sonst die Assembly-Version
         public string version()
         {

@@ -670,8 +670,8 @@ namespace GUI
             // 
             // frm_pruefsystem
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // feste Positionen: Label_configuration setzt groupBox2 ungeskaliert
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1264, 761);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.groupBox1);

@@ -36,5 +36,7 @@ rc=${PIPESTATUS[0]}
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*' "$db/out.txt" | tail -1)
 total=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')
 failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+)/\1/')
-[ -n "$total" ] && echo "$((total - failed)) passed, $failed failed"
+# Environment.Exit im Programm beendet den Runner ohne Zusammenfassung: dann ist der Lauf gescheitert
+[ -n "$total" ] || { echo "Testlauf ohne Ergebnis abgebrochen"; exit 1; }
+echo "$((total - failed)) passed, $failed failed"
 exit $rc
