@@ -5,14 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 root=$PWD
 
-need=()
-for p in mono-complete xvfb xauth mariadb-server libpcap0.8 gcc; do
-    dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
-done
-if [ ${#need[@]} -gt 0 ]; then
-    apt-get update -q
-    DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}"
-fi
+bash pakete.sh mono-complete xvfb xauth mariadb-server libpcap0.8 gcc
 
 dotnet build -c Release tests/Pruefsystem.Tests.csproj
 
@@ -28,10 +21,12 @@ mariadb --socket="$db/sock" -uroot -e \
     "CREATE USER 'pruef'@'127.0.0.1' IDENTIFIED BY 'pruef'; GRANT ALL ON *.* TO 'pruef'@'127.0.0.1';"
 
 runner=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
-export MONO_IOMAP=all PATH="$root/stubs:$PATH"
+# eigener HOME: die Tests arbeiten in $HOME/Pruef_config_vario
+mkdir "$db/home"
+export HOME="$db/home" MONO_IOMAP=all PATH="$root/stubs:$PATH"
 set +e
 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$runner" tests/bin/Release/net48/Pruefsystem.Tests.dll \
-    -parallel none -noshadow -xml "$db/result.xml" | tee "$db/out.txt"
+    -parallel none -noshadow | tee "$db/out.txt"
 rc=${PIPESTATUS[0]}
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*' "$db/out.txt" | tail -1)
 total=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')
