@@ -834,12 +834,15 @@ namespace GUI
         {
             menuStrip1.Enabled = false;
             cmd_close.Visible = false;
+            string serial_auftrag = lbl_serial.Text;
             do
             {
                 reinit_prüfung(false);
                 // In simple mode the serial taken during job capture is used for the first unit,
                 // and the operator is asked again after that. Cancel leaves the loop with the menu
                 // enabled again.
+                lbl_serial.Text = serial_auftrag;
+                serial_auftrag = "";
                 if (!simple_auftrag||lbl_serial.Text == "")
                 {
                     frm_serial seri = new frm_serial(this);

@@ -34,6 +34,9 @@ namespace Pruefsystem.Tests
                         Station.klick(f, "cmd_abbrechen");
                         return;
                     }
+                    // einfacher Auftrag: der Modultyp wird mit der ersten Seriennummer gewählt
+                    if (Station.feld<ComboBox>(f, "cmb_modul_typ").Visible)
+                        Station.eingabe(f, "cmb_modul_typ", Array.IndexOf(frm_erfassung.modul_typen, typ));
                     Station.eingabe(f, "txt_serial", serials.Dequeue());
                     Station.klick(f, "cmd_ok");
                 })
@@ -85,6 +88,21 @@ namespace Pruefsystem.Tests
             ListViewItem strom = Station.feld<ListView>(frm, "lst_pruefung").Items[1];
             Assert.Equal(new[] { "P0.0.0 - Stromverbrauch prüfen", "0.04", "0.1", "0.07" }, strom.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
             Assert.Equal(43, frm.lst_ok_nio.Items.Count);
+        }
+
+        [Fact]
+        public void Einfacher_Auftrag_prueft_das_erste_Modul_mit_der_Seriennummer_des_Auftrags()
+        {
+            frm_pruefsystem frm = station_xs("02-P2.0.0;Eingang;0.1;0.2;100");
+            frm.simple_auftrag = true;
+            // das erste Modul (XS-1) wird vor der Prüfung abgelehnt, das zweite fragt seine Seriennummer
+            Bediener bediener = auftrag(22, "1", new[] { "XS-1", "XS-2" }, DialogResult.Cancel);
+
+            bediener.fahre(() => Station.rufe(frm, "init_auftrag", false));
+
+            Assert.Equal(new[] { "frm_device_check", "frm_serial", "frm_Meldungen", "frm_serial", "frm_Meldungen", "frm_Meldungen" }, bediener.dialoge);
+            Assert.Equal("2/1/1", zaehler(frm));
+            Assert.True(File.Exists(Station.pfad("Berichte/XS-2.txt")));
         }
 
         [Fact]
