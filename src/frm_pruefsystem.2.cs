@@ -319,10 +319,10 @@ namespace GUI
                 string[] line4 = lines[3].Split('#');
                 ausgabe_file_speicherort = line4[1];
                 ausgabe_name = line4[2];
-                // datei_vorhanden is only ever set to true here, never reset. Reloading after the
-                // flag is cleared keeps the old true.
                 if (line4[3] == "1")
                     datei_vorhanden = true;
+                else
+                    datei_vorhanden = false;
 
                 // The capture IP line is needed only when capture is enabled, so a four-line file
                 // is valid without it.
@@ -363,10 +363,10 @@ namespace GUI
                 Application.DoEvents();
                 if (lbl_menge.Text == "")
                     lbl_menge.Text = "0";
-                // Resume is honoured only while the requested quantity is still above the total
-                // tested. A finished job always starts over, even if restart was requested. A
-                // non-numeric label throws, and so does any value above 32767.
-                if (Convert.ToInt16(lbl_menge.Text) > Convert.ToInt16(lbl_ges.Text))
+                // Resume is honoured only while the requested quantity is still above the good
+                // count, the rule the unit loop runs by. A finished job always starts over, even if
+                // restart was requested. A non-numeric label throws, and so does any value above 32767.
+                if (Convert.ToInt16(lbl_menge.Text) > gut)
                 {
                     erfasse_auftrag(true, restart);
                 }
@@ -876,6 +876,8 @@ namespace GUI
                 {
                     schlecht++;
                     abbrechen = false;
+                    lbl_work.Visible = false;
+                    lbl_fail.Visible = true;
                 }
                 else
                 {

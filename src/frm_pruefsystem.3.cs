@@ -25,9 +25,10 @@ namespace GUI
             // kept here and put back at the end of the method.
             modul_typ_save = modul_typ;
 
-            // Each block only sets this on its innermost test. If an earlier group fails, no
-            // branch in that block runs, so this false value stands as the result.
+            // Each block only sets this on its innermost test. A failure in an earlier group runs
+            // no branch of its block; such a unit is counted as bad at the end of this method.
             geprüft_ok = false;
+            int schlecht_vorher = schlecht;
 
             // One pruefungen instance serves the whole run. It writes its results into
             // lst_pruefung and lst_gruppe, which Pruefung_save later reads.
@@ -624,6 +625,11 @@ namespace GUI
             // number as set, including any offset of 100.
             modul_typ = modul_typ_save;
 
+            if (!geprüft_ok && schlecht == schlecht_vorher)
+            {
+                schlecht++;
+                this.Invoke(new MethodInvoker(delegate () { lbl_fail.Visible = true; lbl_work.Visible = false; }));
+            }
         }
 
 

@@ -8,6 +8,7 @@
  *   - Tolerance file (ablauf_set_configs, Pruef_config): one step a line "ID;Beschreibung;min;max;wert".
  *     Groups 0..10 give one result per step whose ID (after "NN-") starts with "P<gruppe>.".
  *     Numeric pair: ist = mean, "ok" when min <= max. Pattern: ist = min, "ok" when min ends with max.
+ *     Without ignor_error a group ends with its first failing step.
  *   - Application-path file (App_fileName): line 1..4 = App1..App4 (groups 100/300/600/1000).
  *   - App_Ausliefer file: line 1 = delivery application (group 999).
  *   - 555 / 666: module info / module status.
@@ -261,6 +262,8 @@ static void start_toleranz(ablauf_t *a, int gruppe, double t0)
         }
         n++;
         add_ergebnis(a, feld[1], feld[2], feld[3], ist, ok, t0 + n * 0.1);
+        if (strcmp(ok, "ok") != 0 && !a->ignor_error)
+            break;
     }
     frei_zeilen(zeilen, anz);
 }

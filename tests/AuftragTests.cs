@@ -13,6 +13,9 @@ namespace Pruefsystem.Tests
         // Ergebnisdialoge: Titel und Info
         readonly List<string> ergebnisse = new List<string>();
 
+        // Zähler und Statusanzeige des Hauptfensters bei jedem Seriennummerndialog
+        readonly List<string> anzeigen = new List<string>();
+
         // Bediener eines Auftrags: Geräteprüfung OK, Modultyp und Menge, die Seriennummern der Reihe
         // nach, danach Abbrechen; vor jedem Modul OK, außer den Antworten in vorher
         Bediener auftrag(int typ, string menge, string[] seriennummern, params DialogResult[] vorher)
@@ -29,6 +32,8 @@ namespace Pruefsystem.Tests
                 })
                 .bei<frm_serial>(f =>
                 {
+                    frm_pruefsystem frm = Station.feld<frm_pruefsystem>(f, "hauptfenster");
+                    anzeigen.Add(zaehler(frm) + (Station.feld<Label>(frm, "lbl_fail").Visible ? " NIO" : "") + (Station.feld<Label>(frm, "lbl_work").Visible ? " läuft" : ""));
                     if (serials.Count == 0)
                     {
                         Station.klick(f, "cmd_abbrechen");
@@ -106,16 +111,29 @@ namespace Pruefsystem.Tests
         }
 
         [Fact]
-        public void Fehlschlagender_letzter_Schritt_macht_Modul_NIO()
+        public void Fehlschlagender_Schritt_beendet_seine_Gruppe_und_macht_Modul_NIO()
         {
-            frm_pruefsystem frm = station_xs("02-P2.0.0;Eingang;0.1;0.2;100", "03-P2.1.0;Letzter Schritt;0.3;0.2;100");
+            frm_pruefsystem frm = station_xs("02-P2.0.0;Eingang;0.1;0.2;100", "03-P2.1.0;Fehlerhafter Schritt;0.3;0.2;100", "04-P2.2.0;Letzter Schritt;0.1;0.2;100");
 
             auftrag(22, "1", new[] { "XS-1" }).fahre(() => Station.rufe(frm, "init_auftrag", false));
 
             Assert.Equal("1/0/1", zaehler(frm));
-            Assert.Equal("Prüfung nicht bestanden|Seriennummer: XS-1\nFehlerhafter Prüfschritt: Letzter Schritt|False", ergebnisse.Single());
+            Assert.Equal("Prüfung nicht bestanden|Seriennummer: XS-1\nFehlerhafter Prüfschritt: Fehlerhafter Schritt|False", ergebnisse.Single());
             Assert.Equal("Fehler", spalte(frm, "lst_gruppe", 1).Last());
             Assert.Equal(new[] { "1", "1", "1", "0" }, frm.lst_ok_nio.Items.Cast<string>());
+        }
+
+        [Fact]
+        public void Fehler_in_der_ersten_Gruppe_und_Ablehnung_zaehlen_schlecht_mit_NIO()
+        {
+            Station.einstellungen();
+            Station.schreibe("app_pfad_safe_one_xs.shsw", Station.config_dir + "fehlt.hex");
+
+            // XS-1 scheitert an App1, der ersten Gruppe; XS-2 wird vor der Prüfung abgelehnt
+            Station.starten(auftrag(22, "1", new[] { "XS-1", "XS-2" }, DialogResult.OK, DialogResult.Cancel));
+
+            Assert.Equal(new[] { "0/0/0", "1/0/1 NIO", "2/0/2 NIO" }, anzeigen);
+            Assert.StartsWith("Prüfung nicht bestanden|", ergebnisse.Single());
         }
 
         [Fact]
@@ -145,17 +163,31 @@ namespace Pruefsystem.Tests
         [Fact]
         public void Fortsetzen_bei_Fehler_gilt_fuer_ein_Modul_und_Dauer_zaehlt()
         {
-            frm_pruefsystem frm = station_xs("02-P2.0.0;Eingang;0.3;0.2;100");
+            frm_pruefsystem frm = station_xs("02-P2.0.0;Eingang;0.3;0.2;100", "03-P2.1.0;Danach;0.1;0.2;100");
             Station.rufe(frm, "tsm_beiFehlerPrüfungFortsetzen_Click", null, EventArgs.Empty);
             DateTime beginn = DateTime.Now;
 
             auftrag(22, "1", new[] { "XS-1" }).fahre(() => Station.rufe(frm, "init_auftrag", false));
 
             Assert.Equal("1/1/0", zaehler(frm));
-            Assert.Equal("2", frm.lst_ok_nio.Items.Cast<string>().Last());
+            Assert.Equal(new[] { "1", "1", "2", "1" }, frm.lst_ok_nio.Items.Cast<string>());
             Assert.False(frm.ignore_error);
             string dauer = File.ReadAllLines(Station.pfad("Berichte/XS-1.txt")).Single(z => z.StartsWith("Dauer"));
             Assert.InRange(int.Parse(dauer.Split('\t')[1]), 10, (DateTime.Now - beginn).TotalSeconds);
+        }
+
+        [Fact]
+        public void Nein_bei_Neuer_Auftrag_setzt_den_Auftrag_fort_solange_Gut_unter_Menge_ist()
+        {
+            frm_pruefsystem frm = station_xs("02-P2.0.0;Eingang;0.1;0.2;100");
+            auftrag(22, "2", new[] { "XS-1", "XS-2" }, DialogResult.Cancel, DialogResult.Cancel).fahre(() => Station.rufe(frm, "init_auftrag", false));
+            Bediener fortsetzen = auftrag(22, "2", new[] { "XS-3" });
+            fortsetzen.meldung_antwort = text => DialogResult.No;
+
+            fortsetzen.fahre(() => Station.rufe(frm, "TSM_auftrag_Click", null, EventArgs.Empty));
+
+            Assert.Equal(new[] { "MessageBoxForm", "frm_device_check", "frm_serial", "frm_Meldungen", "frm_Meldungen", "frm_serial" }, fortsetzen.dialoge);
+            Assert.Equal("3/1/2", zaehler(frm));
         }
 
         [Fact]

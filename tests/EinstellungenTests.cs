@@ -167,6 +167,32 @@ namespace Pruefsystem.Tests
         }
 
         [Fact]
+        public void Datei_muss_vorhanden_sein_gilt_nach_dem_Editor_ohne_Neustart()
+        {
+            Station.einstellungen();
+            frm_pruefsystem frm = Station.hauptfenster();
+            bool vorhanden = true;
+            List<bool> angenommen = new List<bool>();
+            Bediener b = bediener("test").bei<frm_edit_ausgabe>(f =>
+            {
+                Station.eingabe(f, "chk_datei_vorhanden", vorhanden);
+                Station.klick(f, "cmd_ok");
+            });
+
+            b.fahre(() =>
+            {
+                foreach (bool wert in new[] { true, false })
+                {
+                    vorhanden = wert;
+                    menue(frm, "ausgabePrüfberichtToolStripMenuItem_Click");
+                    angenommen.Add(frm.check_serialfile("SN-NEU"));
+                }
+            });
+
+            Assert.Equal(new[] { false, true }, angenommen);
+        }
+
+        [Fact]
         public void Toleranzen_zeigen_Vorgaben_speichern_Schritte_und_setzen_zurueck()
         {
             Station.einstellungen();
