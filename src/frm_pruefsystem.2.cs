@@ -458,10 +458,10 @@ namespace GUI
             string[] líne = System.IO.File.ReadAllLines(config_dir + "geraete.torrara");
 
             int val, val2;
-            // Short file (six lines or fewer) or line 8 equal to "1" means one supply on
+            // Short file (no line 8) or line 8 equal to "1" means one supply on
             // connection index 0. Line 8 equal to "2" means two channels on indexes 6 and 7. The
             // short-file check must come first, so that line 8 is only read when it exists.
-            if (líne.Count<string>() <= 6 || (líne[8] == "1" && líne.Count<string>() > 6)) //nur von einem Gerät aus...
+            if (líne.Count<string>() <= 8 || (líne[8] == "1" && líne.Count<string>() > 8)) //nur von einem Gerät aus...
             {
                 val = verbinde_geraete(ablauf, 0);
                 if (val == 0)
@@ -469,7 +469,7 @@ namespace GUI
                 else
                     this.device_status.Items.Add("Fehler: " + val.ToString());
             }
-            else if (líne[8] == "2" && líne.Count<string>() > 6) //zwei Geräte an 
+            else if (líne[8] == "2" && líne.Count<string>() > 8) //zwei Geräte an 
             {
                 // set Comport for CH1 - CH2
                 int valCH1CH2 = verbinde_geraete(ablauf, 6);
@@ -500,9 +500,8 @@ namespace GUI
             else
                 this.device_status.Items.Add("Fehler: " + val2.ToString());
             // Line 9 selects the variant: "2" connects the gateway on index 10, anything else
-            // connects indexes 3, 4 and 5. Fewer than ten lines throws here, and nothing in this
-            // method catches it.
-            if (líne[9] == "2")//schau für gw
+            // (or no line 9) connects indexes 3, 4 and 5.
+            if (líne.Count<string>() > 9 && líne[9] == "2")//schau für gw
             {
                 val = verbinde_geraete(ablauf, 10);
                 Application.DoEvents();
@@ -571,19 +570,19 @@ namespace GUI
                 device.Items.Clear();
                 string[] lines = System.IO.File.ReadAllLines(config_dir + "geraete.torrara");
                 //DS Vario
-                if (lines.Count<string>() <= 6 || (lines[8] == "1" && lines.Count<string>() > 6))
+                if (lines.Count<string>() <= 8 || (lines[8] == "1" && lines.Count<string>() > 8))
                 {
                     device.Items.Add("HAMEG HMO4040 - DC Power Supply");
                     
                 }
-                else if (lines[8] == "2" && lines.Count<string>() > 6)
+                else if (lines[8] == "2" && lines.Count<string>() > 8)
                 {
                     device.Items.Add("Agilent CH1 - DC Power Supply");
                     device.Items.Add("Agilent CH2 - DC Power Supply");
                 }
                 device.Items.Add("Agilent 34451A - Multimeter");
                 device.Items.Add("TORRARA Matrix 96x8");
-                if (lines[9] == "2")
+                if (lines.Count<string>() > 9 && lines[9] == "2")
                 {
                     alg.add_debug_log("fuelle_geraete_name(), SH - SW Gateway", log_pfad);
                     device.Items.Add("TORRARA Gateway");

@@ -850,6 +850,7 @@ namespace GUI
                                 // disconnect only runs on the success path, just before break.
                                 db.disconnect_to_DB();
 
+                                error = "";
                                 break;
                             }
                         }
@@ -868,8 +869,8 @@ namespace GUI
 
                     alg.add_debug_log("Pruefung_save(),  ausgabe_Database fertig", log_pfad);
 
-                    // error keeps the message from the last failed attempt. It is shown once,
-                    // after the loop.
+                    // error keeps the message of a failed last attempt; a successful attempt
+                    // clears it. It is shown once, after the loop.
                     if (error != "")
                     {
                         MessageBox.Show(error, "Fehler",

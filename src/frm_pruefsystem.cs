@@ -715,8 +715,7 @@ namespace GUI
             // -1 in the total label marks that no count has been loaded yet. lbl_menge starts at
             // 0.
             lbl_ges.Text = "-1";
-            // Only InvalidCastException is caught here. Any other exception thrown during start-up
-            // leaves this method without the message boxes below.
+            // Any exception thrown during start-up ends in the message boxes below.
             try
             {
                 Cursor = Cursors.WaitCursor;
@@ -860,7 +859,7 @@ namespace GUI
                 // final.
                 init_auftrag(false);
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex)
             {
                 // The first box tells the operator the cause, and the second shows the exception
                 // text. Close() then ends the form without Environment.Exit.
@@ -873,8 +872,8 @@ namespace GUI
         public bool check_ip_adres(string adresse)
         {
             // Each octet alternative accepts 250-255, 200-249, or one to three digits starting
-            // with 0 or 1. So "010" counts as a valid part.
-            string pattern = "\\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\\b";
+            // with 0 or 1. So "010" counts as a valid part. The whole text must be the address.
+            string pattern = "^(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)$";
             return Regex.IsMatch(adresse, pattern);
         }
     }

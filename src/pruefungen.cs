@@ -92,8 +92,8 @@ namespace Pruefsystem_allg
         /// </summary>
         public void lade_pruef_parameter()
         {
-            // Any failure while reading or parsing the file is swallowed, so ablauf_set_parameter
-            // is then never called and the handle keeps whatever parameters it held before.
+            // A failure while reading or parsing the file is shown to the operator. ablauf_set_parameter
+            // is then not called and the handle keeps whatever parameters it held before.
             try
             {
                 // Werte aus der .cfg Datei laden
@@ -136,8 +136,9 @@ namespace Pruefsystem_allg
                 // DLL - Parameter Übergabe
                 ablauf_set_parameter(ablauf, modul_strom, I1, I2, I3, ZMV_X_InnenR, U1, U2, U3, U4, U_high, U_low, Hauptfenster.lbl_serial.Text, modul_artikelnr);
             }
-            catch
+            catch (Exception e)
             {
+                MessageBox.Show("Konnte Prüfparameter nicht laden (pruef_config_parameter.shsw).\nFehlermeldung:\n" + e.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -299,6 +300,7 @@ namespace Pruefsystem_allg
         private bool fuelle_ergebnisse(IntPtr ablauf)
         {
             bool ok = false;
+            bool fehler = false;
 
             
             // Benötigt man, damit das Programm die Schnitstelle für sich allein beansprucht
@@ -338,9 +340,8 @@ namespace Pruefsystem_allg
                     if (res[4].ToLower() == "ok".ToLower())
                     {
                         item.BackColor = System.Drawing.Color.YellowGreen;
-                        // ok holds only the status of the last received measurement, not of all of
-                        // them. A fail followed by an ok therefore makes the group count as
-                        // passed.
+                        // ok holds the status of the last received measurement. A fail or abort
+                        // before it is kept in fehler, which fails the group at the end.
                         ok = true;
 
                         Hauptfenster.lst_ok_nio.Items.Add("1");
@@ -356,6 +357,7 @@ namespace Pruefsystem_allg
                     {
                         item.BackColor = System.Drawing.Color.Red;
                         ok = false;
+                        fehler = true;
 
                         Hauptfenster.lst_ok_nio.Items.Add("0");
                     }
@@ -363,6 +365,7 @@ namespace Pruefsystem_allg
                     {
                         item.BackColor = System.Drawing.Color.Brown;
                         ok = false;
+                        fehler = true;
 
                         Hauptfenster.lst_ok_nio.Items.Add("-");
                     }
@@ -379,9 +382,9 @@ namespace Pruefsystem_allg
                 }
             }
             
-            // A user abort overrides the last measurement's result, so the group always reports
-            // failure.
-            if (Hauptfenster.pruefung_laeuft_abbrechen)
+            // A user abort or an earlier failed measurement overrides the last measurement's
+            // result, so the group reports failure.
+            if (Hauptfenster.pruefung_laeuft_abbrechen || fehler)
             {
                 ok = false;
             }

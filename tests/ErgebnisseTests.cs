@@ -108,9 +108,13 @@ namespace Pruefsystem.Tests
                     Station.rufe(frm, "Pruefung_save");
                     ergebnis(frm, "SN-2", false, new[] { new[] { "01-P0.0.0", "0.1", "0.2", "0.9" } }, new[] { "0" });
                     Station.rufe(frm, "Pruefung_save");
+                    // der zweite Schritt ohne Markierung: beide Versuche scheitern, nichts bleibt halb gespeichert
+                    ergebnis(frm, "SN-3", true, new[] { new[] { "01-P0.0.0", "0.1", "0.2", "0.15" }, new[] { "02-P1.0.0", "1", "2", "1.5" } }, new[] { "1" });
+                    Station.rufe(frm, "Pruefung_save");
                 });
 
-                Assert.Empty(bediener.meldungen);
+                Assert.Single(bediener.meldungen);
+                Assert.StartsWith("Datenbankfehler! Konnte dynamische Values", bediener.meldungen[0]);
                 List<string> produkte = new List<string>(), ergebnisse = new List<string>();
                 using (MySqlConnection con = new MySqlConnection("Server=127.0.0.1;User ID=pruef;Password=pruef;Database=" + db_name))
                 {

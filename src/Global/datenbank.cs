@@ -5,7 +5,8 @@ namespace GUI.Global
 {
     /// <summary>
     /// Speichert die Prüfergebnisse in MySQL/MariaDB: Tabelle produkt (ein Satz je Prüfling) und
-    /// Tabelle ergebnis (die Prüfschritte dazu). Fehler werden geworfen, Pruefung_save wiederholt.
+    /// Tabelle ergebnis (die Prüfschritte dazu). Fehler werden geworfen, Pruefung_save wiederholt;
+    /// ein Versuch speichert Produkt und Ergebnisse ganz oder gar nicht.
     /// </summary>
     public class datenbank : IDisposable
     {
@@ -17,6 +18,9 @@ namespace GUI.Global
         private string log_pfad;
 
         private MySqlConnection con;
+
+        // Produkt und Ergebnisse eines Versuchs; ohne Commit verwirft Dispose sie
+        private MySqlTransaction trans;
 
         // id des zuletzt gespeicherten Produkts
         private long produkt_id = 0;
@@ -103,6 +107,7 @@ namespace GUI.Global
 
         public void add_product(bool ok, string serial, string auftragsnummer, string artikelnummer, string modul_name, int anz_pruefungen, int dauer, string pruefverlauf, string software_version, string modul_version, string user_name)
         {
+            trans = con.BeginTransaction();
             using (MySqlCommand cmd = new MySqlCommand("INSERT INTO produkt (geprueft_ok, serial, auftragsnummer, artikelnummer, modul_name, anz_pruefungen, dauer, pruefverlauf, software_version, modul_version, user_name, zeitpunkt) " +
                                                        "VALUES (@ok, @serial, @auftragsnummer, @artikelnummer, @modul_name, @anz_pruefungen, @dauer, @pruefverlauf, @software_version, @modul_version, @user_name, @zeitpunkt)", con))
             {
@@ -149,6 +154,8 @@ namespace GUI.Global
 
         public void disconnect_to_DB()
         {
+            if (trans != null)
+                trans.Commit();
             con.Close();
         }
 
