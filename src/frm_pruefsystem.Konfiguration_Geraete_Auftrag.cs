@@ -171,21 +171,21 @@ namespace GUI
             {
                 // The files are read only to prove that they exist and are readable. Their
                 // contents are thrown away.
-                string[] zaehler1 = System.IO.File.ReadAllLines(config_dir + "pruef_config_dsv.shsw");
-                string[] zaehler2 = System.IO.File.ReadAllLines(config_dir + "pruef_config_iov.shsw");
-                string[] zaehler3 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv.shsw");
-                string[] zaehler4 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmvk.shsw");
-                string[] zaehler5 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv_t.shsw");
-                string[] zaehler6 = System.IO.File.ReadAllLines(config_dir + "pruef_config_drv.shsw");
-                string[] zaehler7 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmvk_t.shsw");
-                string[] zaehler8 = System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv_31.shsw");
-                string[] inverter1 = System.IO.File.ReadAllLines(config_dir + "pruef_config_inv.shsw");
-                string[] inverter2 = System.IO.File.ReadAllLines(config_dir + "pruef_config_niv.shsw");
-                string[] inverter3 = System.IO.File.ReadAllLines(config_dir + "pruef_config_siv.shsw");
-                string[] inverter4 = System.IO.File.ReadAllLines(config_dir + "pruef_config_biv.shsw");
-                string[] inverter5 = System.IO.File.ReadAllLines(config_dir + "pruef_config_biv_oH.shsw");
-                string[] safe_one1 = System.IO.File.ReadAllLines(config_dir + "pruef_config_safe_one_ds_all.shsw");
-                string[] safe_one2 = System.IO.File.ReadAllLines(config_dir + "pruef_config_safe_one_ds_io.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_dsv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_iov.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_zmvk.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv_t.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_drv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_zmvk_t.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_zmv_31.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_inv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_niv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_siv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_biv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_biv_oH.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_safe_one_ds_all.shsw");
+                System.IO.File.ReadAllLines(config_dir + "pruef_config_safe_one_ds_io.shsw");
                 return true;
             }
             catch
@@ -198,24 +198,24 @@ namespace GUI
         {
             try
             {
-                string[] zaehler1 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv.shsw");
-                string[] zaehler2 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk.shsw");
-                string[] zaehler3 = System.IO.File.ReadAllLines(config_dir + "app_pfad_dsv.shsw");
-                string[] zaehler4 = System.IO.File.ReadAllLines(config_dir + "app_pfad_iov.shsw");
-                string[] zaehler5 = System.IO.File.ReadAllLines(config_dir + "app_pfad_auslief.shsw");
-                string[] zaehler6 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_t.shsw");
-                string[] zaehler7 = System.IO.File.ReadAllLines(config_dir + "app_pfad_drv.shsw");
-                string[] zaehler8 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk_t.shsw");
-                string[] zaehler9 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_31.shsw");
-                string[] inverter1 = System.IO.File.ReadAllLines(config_dir + "app_pfad_inv.shsw");
-                string[] inverter2 = System.IO.File.ReadAllLines(config_dir + "app_pfad_niv.shsw");
-                string[] inverter3 = System.IO.File.ReadAllLines(config_dir + "app_pfad_siv.shsw");
-                string[] inverter4 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_v4.shsw");
-                string[] inverter5 = System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk_v4.shsw");
-                string[] inverter6 = System.IO.File.ReadAllLines(config_dir + "app_pfad_biv.shsw");
-                string[] inverter7 = System.IO.File.ReadAllLines(config_dir + "app_pfad_biv_oh.shsw");
-                string[] safe_one1 = System.IO.File.ReadAllLines(config_dir + "app_pfad_safe_one_ds.shsw");
-                string[] safe_one2 = System.IO.File.ReadAllLines(config_dir + "app_pfad_safe_one_ds_2.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_dsv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_iov.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_auslief.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_t.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_drv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk_t.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_31.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_inv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_niv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_siv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_zmv_v4.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_zmvk_v4.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_biv.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_biv_oh.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_safe_one_ds.shsw");
+                System.IO.File.ReadAllLines(config_dir + "app_pfad_safe_one_ds_2.shsw");
                 return true;
             }
             catch
@@ -247,7 +247,7 @@ namespace GUI
             {
                 string[] lines = System.IO.File.ReadAllLines(config_dir + "pruef_config_parameter.shsw");
                 // Valid only with exactly 11 lines.
-                if (lines.Count<string>() == 11)
+                if (lines.Length == 11)
                     return true;
                 else
                     return false;
@@ -265,7 +265,7 @@ namespace GUI
             {
                 string[] lines = System.IO.File.ReadAllLines(config_dir + "geraete_gw.torrara");
                 // Exactly two lines are required, one per gateway device number.
-                if (lines.Count<string>() == 2)
+                if (lines.Length == 2)
                     return true;
                 else
                     return false;
@@ -306,8 +306,6 @@ namespace GUI
                     net_dump = false;
 
                 //adresse für ausgabe database
-                //zeile 2
-                string[] line2 = lines[1].Split('#');
                 //zeile 3
                 string[] line3 = lines[2].Split('#');
                 ausgabe_data_adress = line3[1];
@@ -381,7 +379,6 @@ namespace GUI
         {
             try
             {
-                IntPtr ptr = ablauf;
                 // The user is asked to confirm only while a handle exists and its run reports
                 // active. Any exception from the check is swallowed, so the form closes without
                 // asking.
@@ -434,8 +431,7 @@ namespace GUI
 		this.ablauf = IntPtr.Zero;
 		// The handle is reset to zero first, so a failed init never leaves an old pointer behind.
 		// A return value of 0 means success, and any other code fails the init.
-		int val = pruefung_system_init( ref this.ablauf, config_dir + "geraete.torrara");
-		if (val == 0)
+		if (pruefung_system_init( ref this.ablauf, config_dir + "geraete.torrara") == 0)
 			return true;
 		else
 			return false;
@@ -455,13 +451,13 @@ namespace GUI
                 dump_net.init(net_dump_ip);
             device_status.Items.Clear();
             Application.DoEvents();
-            string[] líne = System.IO.File.ReadAllLines(config_dir + "geraete.torrara");
+            string[] lines = System.IO.File.ReadAllLines(config_dir + "geraete.torrara");
 
             int val, val2;
             // Short file (no line 8) or line 8 equal to "1" means one supply on
             // connection index 0. Line 8 equal to "2" means two channels on indexes 6 and 7. The
             // short-file check must come first, so that line 8 is only read when it exists.
-            if (líne.Count<string>() <= 8 || (líne[8] == "1" && líne.Count<string>() > 8)) //nur von einem Gerät aus...
+            if (lines.Length <= 8 || (lines[8] == "1" && lines.Length > 8)) //nur von einem Gerät aus...
             {
                 val = verbinde_geraete(ablauf, 0);
                 if (val == 0)
@@ -469,7 +465,7 @@ namespace GUI
                 else
                     this.device_status.Items.Add("Fehler: " + val.ToString());
             }
-            else if (líne[8] == "2" && líne.Count<string>() > 8) //zwei Geräte an 
+            else if (lines[8] == "2" && lines.Length > 8) //zwei Geräte an 
             {
                 // set Comport for CH1 - CH2
                 int valCH1CH2 = verbinde_geraete(ablauf, 6);
@@ -501,7 +497,7 @@ namespace GUI
                 this.device_status.Items.Add("Fehler: " + val2.ToString());
             // Line 9 selects the variant: "2" connects the gateway on index 10, anything else
             // (or no line 9) connects indexes 3, 4 and 5.
-            if (líne.Count<string>() > 9 && líne[9] == "2")//schau für gw
+            if (lines.Length > 9 && lines[9] == "2")//schau für gw
             {
                 val = verbinde_geraete(ablauf, 10);
                 Application.DoEvents();
@@ -570,19 +566,19 @@ namespace GUI
                 device.Items.Clear();
                 string[] lines = System.IO.File.ReadAllLines(config_dir + "geraete.torrara");
                 //DS Vario
-                if (lines.Count<string>() <= 8 || (lines[8] == "1" && lines.Count<string>() > 8))
+                if (lines.Length <= 8 || (lines[8] == "1" && lines.Length > 8))
                 {
                     device.Items.Add("HAMEG HMO4040 - DC Power Supply");
                     
                 }
-                else if (lines[8] == "2" && lines.Count<string>() > 8)
+                else if (lines[8] == "2" && lines.Length > 8)
                 {
                     device.Items.Add("Agilent CH1 - DC Power Supply");
                     device.Items.Add("Agilent CH2 - DC Power Supply");
                 }
                 device.Items.Add("Agilent 34451A - Multimeter");
                 device.Items.Add("TORRARA Matrix 96x8");
-                if (lines.Count<string>() > 9 && lines[9] == "2")
+                if (lines.Length > 9 && lines[9] == "2")
                 {
                     alg.add_debug_log("fuelle_geraete_name(), SH - SW Gateway", log_pfad);
                     device.Items.Add("TORRARA Gateway");
@@ -608,7 +604,7 @@ namespace GUI
             {
                 device_addresse.Items.Clear();
                 string[] lines = System.IO.File.ReadAllLines(config_dir + "geraete.torrara");
-                for (int i = 0; i < lines.Count<string>(); i++)
+                for (int i = 0; i < lines.Length; i++)
                 {
                     device_addresse.Items.Add(lines[i]);
                     alg.add_debug_log("fuelle_geraete_addressen(),  " + lines[i], log_pfad);
@@ -647,11 +643,11 @@ namespace GUI
         public int get_vario_comport()
         {
             // 254 is used when chk_proc_vario is checked, otherwise 3.
-            int device = 3;
+            int comport = 3;
             if (chk_proc_vario.Checked)
-                device = 254;
+                comport = 254;
 
-            return device;
+            return comport;
         }
         #endregion
 
@@ -669,8 +665,7 @@ namespace GUI
         {
             if (lbl_Artikelnummer.Text != "")
             {
-                DialogResult result_button = DialogResult.None;
-                result_button = MessageBox.Show("Wollen Sie wirklich einen neuen Auftrag erfassen? \nBei nein wird der alte Auftrag wieder aufgenommen.", "Neuer Auftrag", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                DialogResult result_button = MessageBox.Show("Wollen Sie wirklich einen neuen Auftrag erfassen? \nBei nein wird der alte Auftrag wieder aufgenommen.", "Neuer Auftrag", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (result_button == DialogResult.Yes)
                 {
                     init_auftrag(false);
@@ -920,7 +915,7 @@ namespace GUI
                     del_comport();
                     reset_com_port_reg();
                 }
-            } while (Convert.ToInt32(gut) < Convert.ToInt32(lbl_menge.Text));
+            } while (gut < Convert.ToInt32(lbl_menge.Text));
             menuStrip1.Enabled = true;
             cmd_close.Visible = true;
             reinit_prüfung(false);

@@ -648,8 +648,7 @@ namespace GUI
             {
                 //db
                 string[] db_name = new string[lst_pruefung.Items.Count];
-                // The columns are copied into arrays once, so the file and database paths both use
-                // the same snapshot.
+                // The columns are copied into arrays once, for the database path below.
                 string[] db_min = new string[lst_pruefung.Items.Count];
                 string[] db_max = new string[lst_pruefung.Items.Count];
                 string[] db_value = new string[lst_pruefung.Items.Count];
@@ -675,9 +674,9 @@ namespace GUI
                     Zeile[2] = "Uhrzeit: \t" + string.Format("{0:T}", DateTime.Now);
 
                     Zeile[3] = "Gut_geprüft \t" + geprüft_ok.ToString();
-                    Zeile[4] = "Serial \t" + lbl_serial.Text.ToString();
-                    Zeile[5] = "Auftragsnummer \t" + lbl_Auftragsnummer.Text.ToString();
-                    Zeile[6] = "Artikelnummer \t" + lbl_Artikelnummer.Text.ToString();
+                    Zeile[4] = "Serial \t" + lbl_serial.Text;
+                    Zeile[5] = "Auftragsnummer \t" + lbl_Auftragsnummer.Text;
+                    Zeile[6] = "Artikelnummer \t" + lbl_Artikelnummer.Text;
                     Zeile[7] = "Anz_Pruefung \t" + lst_pruefung.Items.Count.ToString();
                     Zeile[8] = "Dauer \t" + pruef_sec.ToString();
                     Zeile[9] = "Software-Version \t" + version();
@@ -809,21 +808,17 @@ namespace GUI
                                 alg.add_debug_log("Pruefung_save(), add_product", log_pfad);
                                 // The modul name comes from the restored modul_typ, so it reflects
                                 // the number as set, including any offset of 100.
-                                db.add_product(geprüft_ok, lbl_serial.Text.ToString(), lbl_Auftragsnummer.Text.ToString(), lbl_Artikelnummer.Text.ToString(),
+                                db.add_product(geprüft_ok, lbl_serial.Text, lbl_Auftragsnummer.Text, lbl_Artikelnummer.Text,
                                                get_modul_name(modul_typ), lst_pruefung.Items.Count, pruef_sec, pruefverlauf, version(), modul_version, user_name);
 
                                 alg.add_debug_log("Pruefung_save(), gen dynamische Values", log_pfad);
                                 try
                                 {
-                                    int x = 0;
-
                                     //Dynamische Values auslesen
-                                    x = 0;
-                                    x = 0;
                                     // lst_ok_nio is indexed in parallel with the results. It needs
                                     // at least as many items as lst_pruefung; fewer items throw,
                                     // and the attempt is retried.
-                                    for (; x < db_name.Length; x++)
+                                    for (int x = 0; x < db_name.Length; x++)
                                     {
                                         bool ok = false;
                                         // Only the exact string "1" counts as passed. Any other
@@ -892,8 +887,7 @@ namespace GUI
         /// </summary>
         public string get_last_error()
         {
-            int x = lst_pruefung.Items.Count - 1;
-            return lst_pruefung.Items[x].Text;
+            return lst_pruefung.Items[lst_pruefung.Items.Count - 1].Text;
         }
         /// <summary>
         /// The file is read completely into memory. The int cast limits this to files under 2 GB.

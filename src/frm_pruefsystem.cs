@@ -787,32 +787,32 @@ namespace GUI
                 // Second round of checks: every configuration is read again after its editor had
                 // the chance to create it. The flag collects all failures so that a single message
                 // covers them.
-                bool flag = false;
+                bool konfig_fehlt = false;
                 if (!fuelle_geraete_addressen())
                 {
-                    flag = true;
+                    konfig_fehlt = true;
                 }
                 if (!check_gw_devs())
                 {
-                    flag = true;
+                    konfig_fehlt = true;
                 }
                 if (!lade_config_algemein())
                 {
-                    flag = true;
+                    konfig_fehlt = true;
                 }
                 if (!check_Prueftoleranz())
                 {
-                    flag = true;
+                    konfig_fehlt = true;
                 }
                 if (!check_Applications())
                 {
-                    flag = true;
+                    konfig_fehlt = true;
                 }
                 if (!check_parameter())
                 {
-                    flag = true;
+                    konfig_fehlt = true;
                 }
-                if (flag)
+                if (konfig_fehlt)
                 {
                     MessageBox.Show("Konnte nicht alle Konfigurationen finden. Programm wird beendet!", "Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Close();
@@ -840,13 +840,7 @@ namespace GUI
                     groupBox4.Height = 596;
                     // Centring example: for a 1920×1080 form, x = 960 - 624 = 336 and y = 540 -
                     // 298 = 242. Integer division drops odd halves.
-                    int x = base.Width / 2;
-                    int num = groupBox4.Width / 2;
-                    int y = base.Height / 2;
-                    int num2 = groupBox4.Height / 2;
-                    int x2 = x - num;
-                    int y2 = y - num2;
-                    groupBox4.Location = new Point(x2, y2);
+                    groupBox4.Location = new Point(Width / 2 - groupBox4.Width / 2, Height / 2 - groupBox4.Height / 2);
                     chk_proc_vario.Visible = true;
                     lst_ok_nio.Visible = true;
                     lst_ok_nio_soll.Visible = true;
