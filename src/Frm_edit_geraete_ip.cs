@@ -43,16 +43,16 @@ namespace GUI
             {
                 string[] lines = File.ReadAllLines(datei);
                 int wert;
-                if (lines.Length > 0 && int.TryParse(lines[0], out wert) && wert >= 0 && wert <= 32767)
+                if (lines.Length > 0 && int.TryParse(lines[0], out wert) && wert >= 0 && wert <= num_gw_freq.Maximum)
                     num_gw_freq.Value = wert;
-                if (lines.Length > 1 && int.TryParse(lines[1], out wert) && wert >= 0 && wert <= 32767)
+                if (lines.Length > 1 && int.TryParse(lines[1], out wert) && wert >= 0 && wert <= num_gw_do.Maximum)
                     num_gw_do.Value = wert;
             }
         }
 
         private void cmd_ok_Click(object sender, EventArgs e)
         {
-            string[] lines = new string[11];
+            string[] lines = new string[txt_adressen.Length];
             for (int i = 0; i < txt_adressen.Length; i++)
             {
                 if (txt_adressen[i] == null)

@@ -34,7 +34,7 @@ namespace GUI
             Global.panel_tolleranz tmp_panel = new Global.panel_tolleranz("01-P0.0.0", "P0.0.0 - Stromverbrauch prüfen", 0.04, 0.1, "15000");
             lst_panel_safeone_xd.Add(tmp_panel);
             // The programming step passes "1" for both values and "0" as its last argument. It is
-            // the only step in either list with zero there.
+            // the only step in this list with zero there.
             tmp_panel = new Global.panel_tolleranz("02-Prog1", "Programierung SafeOneXD Aplikation 1", "1", "1", "0");
             lst_panel_safeone_xd.Add(tmp_panel);
             // This step has the smallest last argument among the numeric steps: 100, against 15000
@@ -42,7 +42,7 @@ namespace GUI
             tmp_panel = new Global.panel_tolleranz("03-P1.1.0", "P1.1.0 - Erdanschluss prüfen: 40V auf A2(0V) nach Hutschiene mit 1K Vorwiderstand", 0.001, 0.01, "100");
             lst_panel_safeone_xd.Add(tmp_panel);
             // The first value is negative (-0.001) while the second is 0.01, so zero lies between
-            // the two. This is the only step whose first value is below zero.
+            // the two. This is the only step in this list whose first value is below zero.
             tmp_panel = new Global.panel_tolleranz("04-P1.2.0", "P1.2.0 - Verpolschutz von A1/A2 prüfen - Stromprüfung", -0.001, 0.01, "1500");
             lst_panel_safeone_xd.Add(tmp_panel);
             // Steps 05 and 06 switch to the string overload with "0" for both values and keep

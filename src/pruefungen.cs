@@ -109,7 +109,7 @@ namespace Pruefsystem_allg
                 double U_high;
                 double U_low;
 
-                // Die Datei in der "lines" eine einen Parameter, also eine Zeile pro Wert
+                // Die Datei enthält einen Parameter, also eine Zeile pro Wert
                 string[] array_pruef_parameter = System.IO.File.ReadAllLines(Hauptfenster.config_dir + "pruef_config_parameter.shsw");
 
                 // Umwandeln von string in double
